@@ -1,0 +1,74 @@
+using Microsoft.Win32;
+using Alrator.ALMENIX.Core;
+using Alrator.ALMENIX.Core.Models;
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Windows.Media;
+
+namespace Alrator.JALVOMEX.Wizard.Lite.Controls
+{
+    /// <summary>
+    /// Interaction logic for ListItem.xaml
+    /// </summary>
+    public partial class ListItem : UserControl
+    {
+        /// <summary>
+        /// Clicks run onClick. Setting Editable replaces it with a selection toggle.
+        /// </summary>
+        private Action onClick;
+        private bool selected;
+        private bool editable;
+
+        public IWirelessDevice Device { get; private set; }
+
+
+        /// <summary>
+        /// Public properties
+        /// </summary>
+        public Action OnClick
+        {
+            get => onClick;
+            // Init-only. Adds a MouseDown handler each time it is set, so setting it together with
+            // Editable adds two handlers.
+            init
+            {
+                onClick = value;
+                this.Main.MouseDown += new MouseButtonEventHandler((sender, args) => { HandleOnClick(); });
+            }
+        }
+        public bool Selected
+        {
+            set
+            {
+                // Non-editable items ignore selection, so selected stays false.
+                if (!this.editable) return;
+                this.selected = value;
+                // Both brushes must exist as application resources, or FindResource throws.
+                this.SelectedMarker.Fill = value ? (Brush)Application.Current.FindResource("PrimaryColorBrush") : (Brush)Application.Current.FindResource("LightGrayBrush");
+            }
+        }
+        public bool Editable
+        {
+            // Editable replaces any OnClick with a toggle. If OnClick is set later in the
+            // initializer, that handler runs as well.
+            init
+            {
+                this.editable = value;
+                this.SelectedMarker.Visibility = value ? Visibility.Visible : Visibility.Collapsed;
+                this.OnClick = () =>
+                {
+                    this.Selected = !this.selected;
+                };
+            }
+        }
+
+        private void HandleOnClick()
+        {
+            this.onClick?.Invoke();
+        }
+
+    }
+}

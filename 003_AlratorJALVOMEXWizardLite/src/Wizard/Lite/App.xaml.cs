@@ -1,0 +1,9 @@
+namespace Wizard.Lite
+{
+    /// <summary>
+    /// Interaction logic for App.xaml
+    /// </summary>
+    public partial class App
+    {
+    }
+}
