@@ -9,8 +9,6 @@ using Alrator.ALMENIX.Core.Models;
 
 namespace Alrator.JALVOMEX.Wizard.Lite
 {
-    public delegate void DongleStateChangedHandler(DongleService sender);
-
     /// <summary>
     /// Lazily created singleton that polls for the radio dongle once a second and raises
     /// DongleStateChanged only when the connected state flips.

@@ -42,9 +42,9 @@ public partial class DeviceDetail: UserControl
         // Uri.
         return type switch
         {
-            WirelessDeviceType.Ksk => new Uri($"pack://application:,,,/Wizard.Lite;component/Assets/Settings/{"w_100_09_real"}.jpg"),
-            WirelessDeviceType.Kd => new Uri($"pack://application:,,,/Wizard.Lite;component/Assets/Settings/{"w_ru_real"}.jpg"),
-            WirelessDeviceType.Kt => new Uri($"pack://application:,,,/Wizard.Lite;component/Assets/Settings/{"w_com_real"}.jpg"),
+            WirelessDeviceType.W_100 => new Uri($"pack://application:,,,/Wizard.Lite;component/Assets/Settings/{"w_100_09_real"}.jpg"),
+            WirelessDeviceType.W_RU => new Uri($"pack://application:,,,/Wizard.Lite;component/Assets/Settings/{"w_ru_real"}.jpg"),
+            WirelessDeviceType.W_COM => new Uri($"pack://application:,,,/Wizard.Lite;component/Assets/Settings/{"w_com_real"}.jpg"),
             _ => null
         };
     }

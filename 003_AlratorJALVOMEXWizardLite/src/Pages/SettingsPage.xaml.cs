@@ -94,10 +94,12 @@ namespace Alrator.JALVOMEX.Wizard.Lite.Pages
             DeviceList.Children.Clear();
             foreach (var device in devices)
             {
-                ListItem listItem = new(device);
-                listItem.OnClick = () =>
+                ListItem listItem = new(device)
                 {
-                    SelectDevice(device);
+                    OnClick = () =>
+                    {
+                        SelectDevice(device);
+                    }
                 };
                 DeviceList.Children.Add(listItem);
             }
