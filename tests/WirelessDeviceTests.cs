@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Alrator.ALMENIX.Core;
@@ -31,6 +32,31 @@ namespace Alrator.ALMENIX.Core.Tests
 
 			var devices = await manager.GetWirelessDevices();
 			Assert.Equal(new[] { WirelessDeviceType.W_100, WirelessDeviceType.W_COM, WirelessDeviceType.W_RU }, devices.Select(device => device.Type));
+		}
+
+		/// <summary>
+		/// The wizard's ListItem loads Assets/Settings/{Preview}.png, and a missing image throws.
+		/// </summary>
+		[Fact]
+		public async Task EveryListedDevice_HasAPreviewImageInTheWizard()
+		{
+			var manager = DongleManager.GetInstance();
+			var devices = (await manager.GetWirelessDevices())
+				.Concat(await manager.GetWirelessGatewayDevices())
+				.Concat(await manager.GetWirelessSensorDevices());
+			var settingsAssets = Path.Combine(ProjectRoot(), "003_AlratorJALVOMEXWizardLite", "src", "Assets", "Settings");
+
+			Assert.All(devices, device => Assert.True(File.Exists(Path.Combine(settingsAssets, device.Preview + ".png")), device.Preview));
+		}
+
+		private static string ProjectRoot()
+		{
+			var directory = new DirectoryInfo(System.AppContext.BaseDirectory);
+			while (!File.Exists(Path.Combine(directory.FullName, "Alrator.slnx")))
+			{
+				directory = directory.Parent;
+			}
+			return directory.FullName;
 		}
 	}
 }

@@ -20,6 +20,10 @@ namespace Alrator.JALVOMEX.Wizard.Lite.Pages
             _onGoToHomePage = onGoToHomePage;
             InitializeComponent();
 
+            GoBackButton.OnGoBack = OnGoBack;
+            BackButton.OnClick = OnGoPrevStep;
+            NextButton.OnClick = OnGoNextStep;
+
             // Each composition reports readiness while it is shown, enabling Next only when its
             // input is complete.
             ProjectSetupComposition.OnReady = (value) =>

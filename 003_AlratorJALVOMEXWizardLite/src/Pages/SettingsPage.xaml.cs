@@ -29,6 +29,7 @@ namespace Alrator.JALVOMEX.Wizard.Lite.Pages
             _onGoToHomePage = onGoToHomePage;
             InitializeComponent();
 
+            BackButton.OnGoBack = OnGoBack;
             _dongleManager = DongleManager.GetInstance();
 
             _dispatcherTimer = new DispatcherTimer();
