@@ -14,9 +14,9 @@ namespace Hid.Net
 		private static readonly List<HidDevice> _attached = new();
 
 		private readonly List<byte[]> _writtenReports = new();
+		private bool _initialized;
 
 		public ConnectedDeviceDefinition Definition { get; }
-		public bool IsInitialized { get; private set; }
 		public IReadOnlyList<byte[]> WrittenReports => _writtenReports;
 		public int ReadCount { get; private set; }
 
@@ -51,13 +51,13 @@ namespace Hid.Net
 
 		public Task InitializeAsync()
 		{
-			IsInitialized = true;
+			_initialized = true;
 			return Task.CompletedTask;
 		}
 
 		public async Task<byte[]> WriteAndReadAsync(byte[] writeBuffer)
 		{
-			if (!IsInitialized)
+			if (!_initialized)
 			{
 				throw new InvalidOperationException("The device is not initialized.");
 			}
@@ -67,7 +67,7 @@ namespace Hid.Net
 
 		public Task<byte[]> ReadAsync()
 		{
-			if (!IsInitialized)
+			if (!_initialized)
 			{
 				throw new InvalidOperationException("The device is not initialized.");
 			}
