@@ -57,22 +57,24 @@ namespace Hid.Net
 
 		public async Task<byte[]> WriteAndReadAsync(byte[] writeBuffer)
 		{
-			if (!_initialized)
-			{
-				throw new InvalidOperationException("The device is not initialized.");
-			}
+			ThrowIfNotInitialized();
 			_writtenReports.Add(writeBuffer.ToArray());
 			return await ReadAsync().ConfigureAwait(false);
 		}
 
 		public Task<byte[]> ReadAsync()
 		{
+			ThrowIfNotInitialized();
+			ReadCount++;
+			return Task.FromResult(_writtenReports.LastOrDefault());
+		}
+
+		private void ThrowIfNotInitialized()
+		{
 			if (!_initialized)
 			{
 				throw new InvalidOperationException("The device is not initialized.");
 			}
-			ReadCount++;
-			return Task.FromResult(_writtenReports.LastOrDefault());
 		}
 	}
 }
