@@ -61,15 +61,22 @@ namespace Alrator.JALVOMEX.Wizard.Lite
         }
 
         /// <summary>
-        /// async void, so an exception thrown by a check is not observed by any caller and ends the
-        /// loop.
+        /// async void, so an exception thrown by a check is caught here: the state stays as it was
+        /// and the next check runs as usual.
         /// </summary>
         private async void StartDeviceListener()
         {
             var seconds = 5;
             while (true)
             {
-                await this.CheckDongleStateAsync();
+                try
+                {
+                    await this.CheckDongleStateAsync();
+                }
+                catch (Exception)
+                {
+                    // A failed enumeration keeps the last state until the next check.
+                }
 
                 // Waits 5 s between checks, so a plug or unplug shows up within about 5 s plus the
                 // time of the query.

@@ -69,7 +69,15 @@ namespace Alrator.JALVOMEX.Wizard.Lite
         
         private async void DispatcherTimerTick(object sender, EventArgs e)
         {
-            await SearchDongles();
+            try
+            {
+                await SearchDongles();
+            }
+            catch (Exception)
+            {
+                // async void: a failed search would crash the program, so it keeps the last state
+                // until the next tick.
+            }
         }
 
         public static DongleService GetService()

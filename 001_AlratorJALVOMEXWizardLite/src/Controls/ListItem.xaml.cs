@@ -31,12 +31,12 @@ namespace Alrator.JALVOMEX.Wizard.Lite.Controls
         public Action OnClick
         {
             get => onClick;
-            // Init-only. Adds a MouseDown handler each time it is set, so setting it together with
-            // Editable adds two handlers.
+            // Init-only. Only the first set adds the MouseDown handler, which runs the latest onClick,
+            // so setting it together with Editable still runs one action a click.
             init
             {
+                if (onClick == null) this.Main.MouseDown += new MouseButtonEventHandler((sender, args) => { HandleOnClick(); });
                 onClick = value;
-                this.Main.MouseDown += new MouseButtonEventHandler((sender, args) => { HandleOnClick(); });
             }
         }
         public bool Selected
@@ -53,7 +53,7 @@ namespace Alrator.JALVOMEX.Wizard.Lite.Controls
         public bool Editable
         {
             // Editable replaces any OnClick with a toggle. If OnClick is set later in the
-            // initializer, that handler runs as well.
+            // initializer, that handler replaces the toggle.
             init
             {
                 this.editable = value;

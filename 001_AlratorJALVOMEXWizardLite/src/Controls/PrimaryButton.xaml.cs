@@ -16,6 +16,7 @@ namespace Alrator.JALVOMEX.Wizard.Lite.Controls
         /// </summary>
         public PrimaryButton()
         {
+            InitializeComponent();
         }
 
 

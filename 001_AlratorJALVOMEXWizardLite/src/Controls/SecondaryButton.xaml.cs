@@ -15,6 +15,7 @@ namespace Alrator.JALVOMEX.Wizard.Lite.Controls
         /// </summary>
         public SecondaryButton()
         {
+            InitializeComponent();
         }
 
 
