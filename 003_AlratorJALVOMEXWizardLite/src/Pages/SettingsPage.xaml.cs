@@ -35,6 +35,8 @@ namespace Alrator.JALVOMEX.Wizard.Lite.Pages
             _dispatcherTimer = new DispatcherTimer();
             _dispatcherTimer.Tick += new EventHandler(DispatcherTimerTick);
             _dispatcherTimer.Interval = new TimeSpan(0, 0, 0, 1);
+            // Leaving the page, to the sign post or when the dongle is lost, ends its polling.
+            Unloaded += (sender, args) => _dispatcherTimer.Stop();
 
             // ignoreTimer keeps the timer stopped here; it is started only after the first search
             // below.
