@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace Device.Net
 {
-	public interface IDevice
+	public interface IDevice : IDisposable
 	{
 		Task InitializeAsync();
 		Task<byte[]> WriteAndReadAsync(byte[] writeBuffer);

@@ -69,6 +69,14 @@ namespace Hid.Net
 			return Task.FromResult(_writtenReports.LastOrDefault());
 		}
 
+		/// <summary>
+		/// Closes the device: it must be initialized again before the next write or read.
+		/// </summary>
+		public void Dispose()
+		{
+			_initialized = false;
+		}
+
 		private void ThrowIfNotInitialized()
 		{
 			if (!_initialized)

@@ -18,7 +18,8 @@ namespace Alrator.ALMENIX.Core
 		public async Task ReadDevices(ConnectedDeviceDefinition definition)
 		{
 
-			var device = await GetDevice(definition);
+			// Disposed when the query ends, so its handle is closed on success and on failure alike.
+			using var device = await GetDevice(definition);
 
 			// Byte 0 is the HID report id and bytes 1-64 are the payload, so 65 bytes carry one
 			// 64-byte report.
