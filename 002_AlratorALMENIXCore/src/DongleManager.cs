@@ -2,6 +2,7 @@ using Device.Net;
 using Hid.Net.Windows;
 using Alrator.ALMENIX.Core.Models;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace Alrator.ALMENIX.Core
@@ -41,7 +42,7 @@ namespace Alrator.ALMENIX.Core
 		public async Task<IList<ConnectedDeviceDefinition>> SearchDongles()
 		{
 			var devices = await _deviceFactory.GetConnectedDeviceDefinitionsAsync().ConfigureAwait(false);
-			return System.Linq.Enumerable.ToList<ConnectedDeviceDefinition>(devices);
+			return devices.ToList();
 		}
 
 		/// <summary>

@@ -34,7 +34,7 @@ namespace Alrator.ALMENIX.Core
 			// The query is sent and answered first, and then a further report is read from the
 			// same device.
 			await device.WriteAndReadAsync(data).ConfigureAwait(false);
-			var readData = await device.ReadAsync().ConfigureAwait(false);
+			await device.ReadAsync().ConfigureAwait(false);
 		}
 
 		/// <summary>
