@@ -1,5 +1,4 @@
 using System.Windows;
-using System.Globalization;
 using System.Windows.Controls;
 using Alrator.ALMENIX.Core;
 using Alrator.JALVOMEX.Wizard.Lite.Controls;
@@ -12,7 +11,6 @@ namespace Alrator.JALVOMEX.Wizard.Lite
         public MainWindow()
         {
             InitializeComponent();
-            CultureInfo currentLanguage = CultureInfo.CurrentUICulture;
 
             // Subscribes to the singleton; the handler stays registered for the lifetime of the
             // service.

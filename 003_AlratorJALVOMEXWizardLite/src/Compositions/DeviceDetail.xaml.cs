@@ -21,7 +21,7 @@ public partial class DeviceDetail: UserControl
         // Placeholders until readings are shown; nothing here replaces them.
         TemperatureValue.Text = "NaN °C";
         HumidityValue.Text = "NaN %";
-        CoValue.Text = "NaN ppm";
+        Co2Value.Text = "NaN ppm";
         BatteryLevelValue.Text = "NaN %";
     }
     
@@ -42,9 +42,9 @@ public partial class DeviceDetail: UserControl
         // Uri.
         return type switch
         {
-            WirelessDeviceType.W_100 => new Uri($"pack://application:,,,/Wizard.Lite;component/Assets/Settings/{"w_100_09_real"}.jpg"),
-            WirelessDeviceType.W_RU => new Uri($"pack://application:,,,/Wizard.Lite;component/Assets/Settings/{"w_ru_real"}.jpg"),
-            WirelessDeviceType.W_COM => new Uri($"pack://application:,,,/Wizard.Lite;component/Assets/Settings/{"w_com_real"}.jpg"),
+            WirelessDeviceType.W_100 => new Uri("pack://application:,,,/Wizard.Lite;component/Assets/Settings/w_100_09_real.jpg"),
+            WirelessDeviceType.W_RU => new Uri("pack://application:,,,/Wizard.Lite;component/Assets/Settings/w_ru_real.jpg"),
+            WirelessDeviceType.W_COM => new Uri("pack://application:,,,/Wizard.Lite;component/Assets/Settings/w_com_real.jpg"),
             _ => null
         };
     }

@@ -29,14 +29,14 @@ namespace Alrator.JALVOMEX.Wizard.Lite.Compositions
         {
             InitializeComponent();
 
-            LoadGatewayList();
+            LoadSensorList();
         }
 
         /// <summary>
         /// Runs from the constructor without being awaited, so items appear only after the device
         /// query finishes.
         /// </summary>
-        private async void LoadGatewayList()
+        private async void LoadSensorList()
         {
             DeviceList.Children.Clear();
             var devices = await DongleManager.GetInstance().GetWirelessSensorDevices();

@@ -70,7 +70,7 @@ public partial class ListItem: UserControl
         // The preview name goes straight into a pack URI, so each preview value needs a matching
         // png under Assets/Settings.
         var previewPath = $"pack://application:,,,/Wizard.Lite;component/Assets/Settings/{device.Preview}.png";
-        PreviewImage.Source = new BitmapImage(new Uri(previewPath)) as ImageSource;
+        PreviewImage.Source = new BitmapImage(new Uri(previewPath));
 
         foreach (var feature in device.Features)
         {
