@@ -19,7 +19,7 @@ namespace Alrator.JALVOMEX.Wizard.Lite.Compositions
             {
                 // Same 20-point step mapping as Battery, e.g. 85 gives index 4 and margin 24. A
                 // null device or battery throws.
-                var index = (int)(((double)value.Battery.Percentages) / 20.0);
+                var index = (int)(value.Battery.Percentages / 20.0);
                 int[] margins = new int[] { 0, 6 , 12, 18, 24 };
                 if (index >= margins.Length) index = margins.Length - 1;
                 BatteryLevel.Margin = new Thickness(0, 0, 0, margins[index]);

@@ -16,7 +16,7 @@ namespace Alrator.JALVOMEX.Wizard.Lite.Controls
         {
             set
             {
-                var index = (int)(((double)value) / 20.0);
+                var index = (int)(value / 20.0);
                 int[] margins = new int[] { 0, 6, 12, 18, 24 };
                 // Clamps 100 and above to the last step. Negative values are not clamped.
                 if (index >= margins.Length) index = margins.Length - 1;
